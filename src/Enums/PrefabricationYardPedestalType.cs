@@ -1,0 +1,8 @@
+namespace Zalvotia.Ics.PrefabricationYard.Enums;
+
+/// <summary>
+/// 墩位类型
+/// </summary>
+public enum PrefabricationYardPedestalType
+{
+}
