@@ -3,6 +3,7 @@ using System.Linq;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp;
+using Volo.Abp.Domain.Entities;
 using Zalvotia.Ics.PrefabricationYard.EntityFrameworkCore;
 using Zalvotia.Ics.PrefabricationYard.Enums;
 using Zalvotia.Ics.PrefabricationYard.Infos;
@@ -10,7 +11,7 @@ using Zalvotia.Ics.PrefabricationYard.Pedestals;
 using Zalvotia.Ics.PrefabricationYard.Productions;
 using Zalvotia.Ics.PrefabricationYard.Storages;
 
-// 示例: records a small yard in the SQLite file that appsettings.json names, then prints it.
+// 示例: records a small yard in the SQLite file that appsettings.json names, prints it, then looks up positions.
 using var application = await AbpApplicationFactory.CreateAsync<PrefabricationYardEntityFrameworkCoreModule>(
     options => options.Configuration.BasePath = AppContext.BaseDirectory);
 await application.InitializeAsync();
@@ -43,3 +44,18 @@ foreach (var item in await dbContext.PedestalGroups.ToListAsync()) Console.Write
 foreach (var item in await dbContext.ProductionTypes.ToListAsync()) Console.WriteLine($"Production type {item.Code} {item.Name}");
 foreach (var item in await dbContext.Pedestals.OrderBy(p => p.Index).ToListAsync()) Console.WriteLine($"Pedestal {item.Code} {item.Name}: {item.State}, component {item.ComponentCode}");
 foreach (var item in await dbContext.Storages.ToListAsync()) Console.WriteLine($"Storage {item.Code} {item.Name}: max {item.MaxCount}");
+
+// 查找: the pedestal and the storage zone at a position, the pedestal holding the component, and a position outside.
+var pedestalRepository = scope.ServiceProvider.GetRequiredService<IPrefabricationYardPedestalRepository>();
+var storageRepository = scope.ServiceProvider.GetRequiredService<IPrefabricationYardStorageRepository>();
+Console.WriteLine($"At (31.2005, 121.5025): pedestal {(await pedestalRepository.GetAsync(31.2005, 121.5025)).Code}");
+Console.WriteLine($"At (31.2060, 121.5020): storage {(await storageRepository.GetAsync(31.2060, 121.5020)).Code}");
+Console.WriteLine($"Component GZ-001 is on pedestal {(await pedestalRepository.GetFirstOrDefaultAsync(componentId)).Code}");
+try
+{
+    await pedestalRepository.GetAsync(31.3000, 121.6000);
+}
+catch (EntityNotFoundException e)
+{
+    Console.WriteLine($"At (31.3000, 121.6000): {e.Message}");
+}
