@@ -2,10 +2,6 @@ namespace Zalvotia.Ics.PrefabricationYard;
 
 public static class PrefabricationYardDbProperties
 {
-    /// <summary>
-    /// The attributes on the entities repeat these lengths as literals, so a change here must be
-    /// made there too.
-    /// </summary>
     public const int MaxLenght_Code = 64; //代码，码，编号等
 
     public const int MaxLength_Name = 256; //名称

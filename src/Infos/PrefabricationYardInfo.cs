@@ -15,10 +15,10 @@ public class PrefabricationYardInfo : FullAuditedEntity<Guid>, IMultiTenant
     /// </summary>
     public Guid? TenantId { get; set; }
 
-    [MaxLength(256)]
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Name)]
     public string Name { get; set; }
 
-    [MaxLength(64)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLenght_Code)]
     public string Code { get; set; }
 
     /// <summary>
@@ -27,7 +27,7 @@ public class PrefabricationYardInfo : FullAuditedEntity<Guid>, IMultiTenant
     public int Index { get; set; }
 
 
-    [MaxLength(1024)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Text)]
     public string? Remark { get; set; }
 
     /// <summary>

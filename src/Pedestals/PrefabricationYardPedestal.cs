@@ -30,19 +30,19 @@ public class PrefabricationYardPedestal : FullAuditedEntity<Guid>, IMultiTenant
     /// <summary>
     /// 墩位编码
     /// </summary>
-    [MaxLength(64)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLenght_Code)]
     public string Code { get; set; }
 
     /// <summary>
     /// 墩位名称
     /// </summary>
-    [MaxLength(256)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Name)]
     public string Name { get; set; }
 
     /// <summary>
     /// 墩位简称
     /// </summary>
-    [MaxLength(256)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Name)]
     public string Name2 { get; set; }
 
     /// <summary>
@@ -53,7 +53,7 @@ public class PrefabricationYardPedestal : FullAuditedEntity<Guid>, IMultiTenant
     /// <summary>
     /// 备注
     /// </summary>
-    [MaxLength(1024)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Text)]
     public string Remark { get; set; }
 
     /// <summary>

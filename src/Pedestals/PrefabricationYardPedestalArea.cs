@@ -21,7 +21,7 @@ public class PrefabricationYardPedestalArea : FullAuditedEntity<Guid>, IMultiTen
     /// <summary>
     /// 区域名称
     /// </summary>
-    [MaxLength(256)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Name)]
     public string Name { get; set; }
 
     /// <summary>
@@ -32,7 +32,7 @@ public class PrefabricationYardPedestalArea : FullAuditedEntity<Guid>, IMultiTen
     /// <summary>
     /// 备注
     /// </summary>
-    [MaxLength(1024)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Text)]
     public string Remark { get; set; }
 
 

@@ -25,7 +25,7 @@ public class PrefabricationYardPedestalGroup : FullAuditedEntity<Guid>, IMultiTe
     /// <summary>
     /// 分组名称
     /// </summary>
-    [MaxLength(256)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Name)]
     public string Name { get; set; }
 
     /// <summary>
@@ -36,7 +36,7 @@ public class PrefabricationYardPedestalGroup : FullAuditedEntity<Guid>, IMultiTe
     /// <summary>
     /// 备注
     /// </summary>
-    [MaxLength(1024)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Text)]
     public string Remark { get; set; }
 
 

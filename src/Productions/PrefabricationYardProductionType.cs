@@ -12,10 +12,10 @@ public class PrefabricationYardProductionType : FullAuditedEntity<Guid>, IMultiT
 {
     public Guid? TenantId { get; set; }
 
-    [MaxLength(256)]
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Name)]
     public string Name { get; set; }
 
-    [MaxLength(64)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLenght_Code)]
     public string Code { get; set; }
 
     /// <summary>
@@ -27,7 +27,7 @@ public class PrefabricationYardProductionType : FullAuditedEntity<Guid>, IMultiT
     /// <summary>
     /// Nullable, unlike Name and Code, so a production type may have no remark.
     /// </summary>
-    [MaxLength(1024)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Text)]
     public string? Remark { get; set; }
 
 

@@ -20,18 +20,15 @@ public class PrefabricationYardStorage : FullAuditedEntity<Guid>, IMultiTenant
     /// </summary>
     public Guid YardId { get; set; }
 
-    /// <summary>
-    /// Must match MaxLenght_Code; the literal is not tied to the constant.
-    /// </summary>
-    [MaxLength(64)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLenght_Code)]
     public string Code { get; set; }
 
-    [MaxLength(256)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Name)]
     public string Name { get; set; }
 
     public int Index { get; set; }
     
-    [MaxLength(1024)] 
+    [MaxLength(PrefabricationYardDbProperties.MaxLength_Text)]
     public string Remark { get; set; }
 
     [MaxLength(1024)] 
