@@ -27,8 +27,8 @@ public class EfCorePrefabricationYardPedestalRepository : IPrefabricationYardPed
     /// <summary>
     /// 构件所在的墩位: the first pedestal holding the component in either slot, or null.
     /// </summary>
-    public async Task<PrefabricationYardPedestal> GetFirstOrDefaultAsync(Guid id)
+    public async Task<PrefabricationYardPedestal> GetFirstOrDefaultAsync(Guid componentId)
     {
-        return (await _dbContext.Pedestals.FirstOrDefaultAsync(pedestal => pedestal.ComponentId == id || pedestal.ComponentId2 == id))!;
+        return (await _dbContext.Pedestals.FirstOrDefaultAsync(pedestal => pedestal.ComponentId == componentId || pedestal.ComponentId2 == componentId))!;
     }
 }

@@ -15,7 +15,7 @@ public interface IPrefabricationYardPedestalRepository : IRepository<Prefabricat
     /// <summary>
     /// 获取一个存在的地方
     /// </summary>
-    /// <param name="id">构建的ID</param>
+    /// <param name="componentId">构件的ID</param>
     /// <returns></returns>
-    Task<PrefabricationYardPedestal> GetFirstOrDefaultAsync(Guid id);
+    Task<PrefabricationYardPedestal> GetFirstOrDefaultAsync(Guid componentId);
 }
